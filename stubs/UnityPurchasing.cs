@@ -37,7 +37,6 @@ namespace UnityEngine.Purchasing
 
 	public enum InitializationFailureReason
 	{
-		PurchasingUnavailable
 	}
 
 	public enum PurchaseFailureReason
@@ -67,10 +66,9 @@ namespace UnityEngine.Purchasing
 			return new ConfigurationBuilder();
 		}
 
-		public ConfigurationBuilder AddProduct(string id, ProductType type)
+		public void AddProduct(string id, ProductType type)
 		{
 			products.Add(new Product(new ProductDefinition(id, type)));
-			return this;
 		}
 	}
 
